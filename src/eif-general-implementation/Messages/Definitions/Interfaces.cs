@@ -107,7 +107,7 @@ namespace torneTec.EIF.Messages.Definitions
             /// This adds a message with is shown in the DataManager simulation local, the classic console with textId and text.
             /// </summary>
             /// <param name="type">The types info, warning and error are supported <see
-            /// <see cref="torneTec.EIF.Messages.Definitions.MessageType"/> />.</param>
+            /// cref="torneTec.EIF.Messages.Definitions.MessageType"/>.</param>
             /// <param name="sender">This is the name of the plugin sending the messages. This is shown also in the messages.</param>
             /// <param name="textId">This is a unique textId that is shown in the classic console, and
             /// can be used by support to identify a message. This is also exported to a json file together with the messages.</param>
@@ -121,7 +121,7 @@ namespace torneTec.EIF.Messages.Definitions
             /// </summary>
             /// <param name="flags">Flags for the category.</param>
             /// <param name="type">The types info, warning and error are supported <see
-            /// <see cref="torneTec.EIF.Messages.Definitions.MessageType"/> />.</param>
+            /// cref="torneTec.EIF.Messages.Definitions.MessageType"/>.</param>
             /// <param name="sender">This is the name of the plugin sending the messages. This is shown also in the messages.</param>
             /// <param name="textId">This is a unique textId that is shown in the classic console, and
             /// can be used by support to identify a message.
@@ -177,7 +177,7 @@ namespace torneTec.EIF.Messages.Definitions
             /// <summary>
             /// This adds a message to show the conversion proceeding
             /// </summary>
-            /// <param name="progressHandle">The progress handle returned by <see cref="GetProgressHandle"/>/></param>
+            /// <param name="progressHandle">The progress handle returned by <see cref="GetProgressHandle"/></param>
             /// <param name="stepNo">The current step number.</param>
             /// <param name="textId">The message id.</param>
             /// <param name="text">The message text.</param>
@@ -187,7 +187,7 @@ namespace torneTec.EIF.Messages.Definitions
             /// <summary>
             /// This releases a conversion handle for a step sender.
             /// </summary>
-            /// <param name="progressHandle">The progress handle returned by <see cref="GetProgressHandle"/>/></param>
+            /// <param name="progressHandle">The progress handle returned by <see cref="GetProgressHandle"/></param>
             void ReleaseProgressHandle(int progressHandle);
 
             /// <summary>
